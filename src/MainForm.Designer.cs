@@ -42,7 +42,7 @@ namespace GreenhouseManager
             this.panelDetectors.Controls.Add(this.detectorListView);
             this.panelDetectors.Dock = System.Windows.Forms.DockStyle.Left;
             this.panelDetectors.Name = "panelDetectors";
-            this.panelDetectors.Size = new System.Drawing.Size(480, 640);
+            this.panelDetectors.Size = new System.Drawing.Size(440, 600);
             // 
             // detectorListView
             // 
@@ -70,7 +70,7 @@ namespace GreenhouseManager
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 640);
+            this.ClientSize = new System.Drawing.Size(1080, 600);
             this.Controls.Add(this.panelDevices);
             this.Controls.Add(this.panelDetectors);
             this.Name = "MainForm";
