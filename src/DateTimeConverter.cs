@@ -13,10 +13,10 @@ namespace GreenhouseManager
         /// <returns></returns>
         public static Int64 ConvertDateTimeToLong(DateTime dt)
         {
-            // Ticks are 100 ns, so dividing by 10000 gives milliseconds; one second after the
-            // local epoch yields 1000.
-            DateTime  d = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970,1,1));//UTC/GMT时间
-            return (dt.Ticks - d.Ticks) / 10000; //Tick计算方式,结果为ms级的值
+            // Ticks are 100 ns, so dividing by 10000 gives milliseconds; dt is taken to UTC first,
+            // so one second after the epoch yields 1000 in summer time too.
+            DateTime  d = new DateTime(1970,1,1);//UTC/GMT时间
+            return (TimeZone.CurrentTimeZone.ToUniversalTime(dt).Ticks - d.Ticks) / 10000; //Tick计算方式,结果为ms级的值
         }
 
         /// <summary>
@@ -27,8 +27,9 @@ namespace GreenhouseManager
         public static DateTime ConvertLongToDateTime(long d)
         {
             DateTime dt0 = new DateTime(1970, 1, 1);
-            // Uses the same local-time epoch as ConvertDateTimeToLong, so values round-trip.
-            return TimeZone.CurrentTimeZone.ToLocalTime(dt0).Add(TimeSpan.FromMilliseconds(d));//UTC/GMT时间
+            // Adds to the UTC epoch and then turns the sum into local time, the reverse of
+            // ConvertDateTimeToLong, so values round-trip.
+            return TimeZone.CurrentTimeZone.ToLocalTime(dt0.Add(TimeSpan.FromMilliseconds(d)));//UTC/GMT时间
         }
     }
 }

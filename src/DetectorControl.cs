@@ -73,7 +73,8 @@ namespace GreenhouseManager
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // Width and height lose 1 pixel so the outline drawn with the same rectangle stays
             // inside the client area.
-            g.FillRectangle(new SolidBrush(RoundBackColor), new Rectangle(this.Padding.Left, this.Padding.Top, this.Width - this.Padding.Left - this.Padding.Right - 1, this.Height - this.Padding.Top - this.Padding.Bottom - 1));
+            using (Brush backBrush = new SolidBrush(RoundBackColor))
+                g.FillRectangle(backBrush, new Rectangle(this.Padding.Left, this.Padding.Top, this.Width - this.Padding.Left - this.Padding.Right - 1, this.Height - this.Padding.Top - this.Padding.Bottom - 1));
             g.DrawRectangle(Pens.LightGray, new Rectangle(this.Padding.Left, this.Padding.Top, this.Width - this.Padding.Left - this.Padding.Right - 1, this.Height - this.Padding.Top - this.Padding.Bottom - 1));
             g.DrawString(DeviceName, this.Font, Brushes.Black, 4, 4);
 
@@ -224,7 +225,7 @@ namespace GreenhouseManager
                     }
                 case 2: //开关
                     {
-                        if (dr != null && dr["status"] != null)
+                        if (dr != null && !dr.IsNull("status"))
                             SwitchStatus = (int)dr["status"];
                         else
                             SwitchStatus = -1;
@@ -233,7 +234,7 @@ namespace GreenhouseManager
                     }
                 case 3: //滚动条
                     {
-                        if (dr != null && dr["value"] != null)
+                        if (dr != null && !dr.IsNull("value"))
                             SlideValue = (int)dr["value"];
                         else
                             SlideValue = -1;
@@ -281,6 +282,7 @@ namespace GreenhouseManager
         private void DetectorControl_SizeChanged(object sender, EventArgs e)
         {
             // Height 60 gives 60/4-3 = 12 points; below 16 the size is fixed at 4.
+            ValueFont.Dispose();
             ValueFont = new Font("微软雅黑", this.Height >= 16 ? this.Height / 4-3 : 4);
         }
 

@@ -59,8 +59,8 @@ namespace GreenhouseManager
             }
             foreach (string item in File.ReadAllLines(cookieFile))
             {
-                string[] items = item.Split(new string[] { "|,|" }, StringSplitOptions.RemoveEmptyEntries);
-                // Lines with fewer than five fields are skipped; extra fields are ignored.
+                string[] items = item.Split(new string[] { "|,|" }, StringSplitOptions.None);
+                // Lines with fewer than five fields are skipped (an empty field still counts); extra fields are ignored.
                 if (items.Length >= 5)
                 {
                     Cookie ck = new Cookie();

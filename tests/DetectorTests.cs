@@ -105,11 +105,17 @@ namespace GreenhouseManager.Tests
             tile.UpdateDevice(1, "s", 2);
             tile.UpdateData(new embSwitchDataTable().Rows.Add(0, 1, 1));
             Assert.Equal(1, Get<int>(tile, "SwitchStatus"));
+            tile.UpdateData(new embSwitchDataTable().Rows.Add(0, 1, DBNull.Value));
+            Assert.Equal(-1, Get<int>(tile, "SwitchStatus"));
+            tile.UpdateData(new embSwitchDataTable().Rows.Add(0, 1, 1));
             tile.UpdateData(null);
             Assert.Equal(-1, Get<int>(tile, "SwitchStatus"));
             tile.UpdateDevice(2, "v", 3);
             tile.UpdateData(new embSlideDataTable().Rows.Add(0, 2, 70));
             Assert.Equal(70, Get<int>(tile, "SlideValue"));
+            tile.UpdateData(new embSlideDataTable().Rows.Add(0, 2, DBNull.Value));
+            Assert.Equal(-1, Get<int>(tile, "SlideValue"));
+            tile.UpdateData(new embSlideDataTable().Rows.Add(0, 2, 70));
             tile.UpdateData(null);
             Assert.Equal(-1, Get<int>(tile, "SlideValue"));
         }
