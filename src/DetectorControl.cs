@@ -80,7 +80,7 @@ namespace GreenhouseManager
 
             switch (DeviceType)
             {
-                case 0:
+                case (int)hall.Device.DeviceType.Detector:
                     // Labels are centred at 15%, 45% and 80% of the width; the values below are
                     // right-aligned at 30%, 60% and the right edge.
                     g.DrawString("温度(℃)", this.Font, Brushes.Black, this.Padding.Left + this.Width * 0.15F - g.MeasureString("温度(℃)", this.Font).Width / 2, this.Height / 4 + 3);
@@ -100,7 +100,7 @@ namespace GreenhouseManager
                     g.DrawImage(imageListBatt.Images[PowerIndex], this.Width - 32, 3);
                     g.DrawImage(imageListSig.Images[SigIndex], this.Width - 32 - 32 - 3, 3);
                     break;
-                case 3:
+                case (int)hall.Device.DeviceType.Slide:
 
                     // Only 0 to 100 draws a filled bar; -1 or anything else greys the whole track.
                     if (SlideValue >= 0 && SlideValue <= 100)
@@ -118,7 +118,7 @@ namespace GreenhouseManager
                     }
 
                     break;
-                case 2:
+                case (int)hall.Device.DeviceType.Switch:
                     // Any positive status counts as on.
                     if (SwitchStatus > 0)
                         g.DrawImage(imageListSwitch.Images[1], this.Width / 2 - 36, (this.Height - 16) / 2);
@@ -168,7 +168,7 @@ namespace GreenhouseManager
             this.SuspendLayout();
             switch(DeviceType)
             {
-                case 0: //温湿度、光照
+                case (int)hall.Device.DeviceType.Detector: //温湿度、光照
                     {
                         // Placeholders are set first so a row with Valid 0 shows dashes and index
                         // 0 icons instead of stale readings.
@@ -223,7 +223,7 @@ namespace GreenhouseManager
                         }
                         break;
                     }
-                case 2: //开关
+                case (int)hall.Device.DeviceType.Switch: //开关
                     {
                         if (dr != null && !dr.IsNull("status"))
                             SwitchStatus = (int)dr["status"];
@@ -232,7 +232,7 @@ namespace GreenhouseManager
 
                         break; 
                     }
-                case 3: //滚动条
+                case (int)hall.Device.DeviceType.Slide: //滚动条
                     {
                         if (dr != null && !dr.IsNull("value"))
                             SlideValue = (int)dr["value"];
@@ -254,7 +254,7 @@ namespace GreenhouseManager
         public void Update(UInt32 did, string newName, string newSerial)
         {
             DeviceId = did;
-            DeviceType = 0;
+            DeviceType = (int)hall.Device.DeviceType.Detector;
             this.DeviceName = newName;
             if (newSerial != "")
             {
