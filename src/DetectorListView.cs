@@ -96,12 +96,12 @@ namespace GreenhouseManager
             for (int i = 0; i < this.tableLayoutPanel1.ColumnCount; i++)
             {
                 // Integer division: 4 columns give 25 each, 2 columns give 50.
-                this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(System.Windows.Forms.SizeType.Percent, (float)(100 / this.tableLayoutPanel1.ColumnCount)));
+                this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(System.Windows.Forms.SizeType.Percent, 100 / this.tableLayoutPanel1.ColumnCount));
             }
             for (int j = 0; j < this.tableLayoutPanel1.RowCount; j++)
             {
                 // Integer division: 8 rows give 12 each, not 12.5; 2 rows give 50.
-                this.tableLayoutPanel1.RowStyles.Add(new RowStyle(System.Windows.Forms.SizeType.Percent, (float)(100 / this.tableLayoutPanel1.RowCount)));
+                this.tableLayoutPanel1.RowStyles.Add(new RowStyle(System.Windows.Forms.SizeType.Percent, 100 / this.tableLayoutPanel1.RowCount));
             }
 
             // Every tile shares Bt_MouseClick, which finds the tile's index by comparing
