@@ -30,10 +30,10 @@ namespace GreenhouseManager
             this.components = new System.ComponentModel.Container();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.contextMenuStripSwitch = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.分钟ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.分钟ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.分钟ToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.一分钟ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.五分钟ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.十分钟ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.三十分钟ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.小时ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
             this.常开ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -73,10 +73,10 @@ namespace GreenhouseManager
             // contextMenuStripSwitch
             // 
             this.contextMenuStripSwitch.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
-            this.分钟ToolStripMenuItem,
-            this.分钟ToolStripMenuItem1,
-            this.分钟ToolStripMenuItem2,
+            this.一分钟ToolStripMenuItem,
+            this.五分钟ToolStripMenuItem,
+            this.十分钟ToolStripMenuItem,
+            this.三十分钟ToolStripMenuItem,
             this.小时ToolStripMenuItem,
             this.toolStripMenuItem2,
             this.常开ToolStripMenuItem,
@@ -88,33 +88,33 @@ namespace GreenhouseManager
             this.contextMenuStripSwitch.Size = new System.Drawing.Size(115, 214);
             this.contextMenuStripSwitch.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStripSwitch_Opening);
             // 
-            // toolStripMenuItem1
+            // 一分钟ToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(114, 22);
-            this.toolStripMenuItem1.Text = "1分钟";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.一分钟ToolStripMenuItem.Name = "一分钟ToolStripMenuItem";
+            this.一分钟ToolStripMenuItem.Size = new System.Drawing.Size(114, 22);
+            this.一分钟ToolStripMenuItem.Text = "1分钟";
+            this.一分钟ToolStripMenuItem.Click += new System.EventHandler(this.一分钟ToolStripMenuItem_Click);
             // 
-            // 分钟ToolStripMenuItem
+            // 五分钟ToolStripMenuItem
             // 
-            this.分钟ToolStripMenuItem.Name = "分钟ToolStripMenuItem";
-            this.分钟ToolStripMenuItem.Size = new System.Drawing.Size(114, 22);
-            this.分钟ToolStripMenuItem.Text = "5分钟";
-            this.分钟ToolStripMenuItem.Click += new System.EventHandler(this.分钟ToolStripMenuItem_Click);
+            this.五分钟ToolStripMenuItem.Name = "五分钟ToolStripMenuItem";
+            this.五分钟ToolStripMenuItem.Size = new System.Drawing.Size(114, 22);
+            this.五分钟ToolStripMenuItem.Text = "5分钟";
+            this.五分钟ToolStripMenuItem.Click += new System.EventHandler(this.五分钟ToolStripMenuItem_Click);
             // 
-            // 分钟ToolStripMenuItem1
+            // 十分钟ToolStripMenuItem
             // 
-            this.分钟ToolStripMenuItem1.Name = "分钟ToolStripMenuItem1";
-            this.分钟ToolStripMenuItem1.Size = new System.Drawing.Size(114, 22);
-            this.分钟ToolStripMenuItem1.Text = "10分钟";
-            this.分钟ToolStripMenuItem1.Click += new System.EventHandler(this.分钟ToolStripMenuItem1_Click);
+            this.十分钟ToolStripMenuItem.Name = "十分钟ToolStripMenuItem";
+            this.十分钟ToolStripMenuItem.Size = new System.Drawing.Size(114, 22);
+            this.十分钟ToolStripMenuItem.Text = "10分钟";
+            this.十分钟ToolStripMenuItem.Click += new System.EventHandler(this.十分钟ToolStripMenuItem_Click);
             // 
-            // 分钟ToolStripMenuItem2
+            // 三十分钟ToolStripMenuItem
             // 
-            this.分钟ToolStripMenuItem2.Name = "分钟ToolStripMenuItem2";
-            this.分钟ToolStripMenuItem2.Size = new System.Drawing.Size(114, 22);
-            this.分钟ToolStripMenuItem2.Text = "30分钟";
-            this.分钟ToolStripMenuItem2.Click += new System.EventHandler(this.分钟ToolStripMenuItem2_Click);
+            this.三十分钟ToolStripMenuItem.Name = "三十分钟ToolStripMenuItem";
+            this.三十分钟ToolStripMenuItem.Size = new System.Drawing.Size(114, 22);
+            this.三十分钟ToolStripMenuItem.Text = "30分钟";
+            this.三十分钟ToolStripMenuItem.Click += new System.EventHandler(this.三十分钟ToolStripMenuItem_Click);
             // 
             // 小时ToolStripMenuItem
             // 
@@ -266,10 +266,10 @@ namespace GreenhouseManager
 
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.ContextMenuStrip contextMenuStripSwitch;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem 分钟ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 分钟ToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem 分钟ToolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem 一分钟ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 五分钟ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 十分钟ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 三十分钟ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 小时ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
         private System.Windows.Forms.ToolStripMenuItem 常开ToolStripMenuItem;

@@ -214,7 +214,7 @@ namespace GreenhouseManager
 
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 一分钟ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Commands go only to tiles 4 to 11. The duration is in seconds, so 60 is one minute.
             // This control must sit two levels inside a MainForm, or the cast throws.
@@ -224,7 +224,7 @@ namespace GreenhouseManager
             }
         }
 
-        private void 分钟ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 五分钟ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (OperatingIndex > 3 && OperatingIndex < 12)
             {
@@ -232,7 +232,7 @@ namespace GreenhouseManager
             }
         }
 
-        private void 分钟ToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 十分钟ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // 300 * 2 = 600 seconds, ten minutes.
             if (OperatingIndex > 3 && OperatingIndex < 12)
@@ -241,7 +241,7 @@ namespace GreenhouseManager
             }
         }
 
-        private void 分钟ToolStripMenuItem2_Click(object sender, EventArgs e)
+        private void 三十分钟ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // 300 * 6 = 1800 seconds, thirty minutes.
             if (OperatingIndex > 3 && OperatingIndex < 12)

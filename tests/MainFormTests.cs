@@ -102,7 +102,7 @@ namespace GreenhouseManager.Tests
             Click(tile);
             Assert.Equal(4, devices.OperatingIndex);
             Assert.True(Get<ContextMenuStrip>(devices, "contextMenuStripSwitch").Visible);
-            Get<ToolStripMenuItem>(devices, "toolStripMenuItem1").PerformClick();
+            Get<ToolStripMenuItem>(devices, "一分钟ToolStripMenuItem").PerformClick();
             Assert.Equal(1, Get<int>(tile, "SwitchStatus"));
             Assert.Contains("{\"ctrlId\":1,\"did\":2001,\"status\":1}", new WebClient().DownloadString(url + "switches"));
             Get<ToolStripMenuItem>(devices, "关闭ToolStripMenuItem").PerformClick();
